@@ -45,16 +45,14 @@ namespace Data_Processor
             DAC search_access = new DAC(Dic_Name);
             Definition_Word search_result = search_access.Get_Deffinition(word);
             // The DAC result is passed straight to the base constructor without a null check here.
-            Data_Word found_word = new Data_Word(search_result);
-            return found_word;
+            return new Data_Word(search_result);
         }
 
         public string[] Get_List_Key(string Word, string Dic_Name)
         {
             // Return a key list
             DAC search_access = new DAC(Dic_Name);
-            string[] ourList = search_access.Get_List_Key(Word);
-            return ourList;
+            return search_access.Get_List_Key(Word);
         }
 
 
